@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class CameraController : MonoBehaviour
+{
+    public Transform player;
+    public float smooth;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    private void FixedUpdate() 
+    {
+        Vector3 pos = player.position;
+        Vector3 campos = transform.position;
+        campos.y = Mathf.Lerp(campos.y, pos.y, smooth);
+        transform.position = campos;
+    }
+}
