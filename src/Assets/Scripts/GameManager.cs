@@ -12,6 +12,7 @@ public class GameManager : MonoBehaviour
     public GameObject scoreText;
     public TextMeshProUGUI coinText;
     public bool gameStarted;
+    public static bool restarted;
     private void Awake() 
     {
         instance = this;
@@ -19,7 +20,7 @@ public class GameManager : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        if (restarted) GameStart();
     }
 
     // Update is called once per frame
@@ -39,7 +40,7 @@ public class GameManager : MonoBehaviour
 
     public void Restart()
     {
+        restarted = true;
         SceneManager.LoadScene("Game");
-        GameStart();
     }
 }
