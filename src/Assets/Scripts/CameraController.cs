@@ -18,9 +18,8 @@ public class CameraController : MonoBehaviour
 
     private void FixedUpdate() 
     {
-        Vector3 pos = player.position;
         Vector3 campos = transform.position;
-        campos.y = Mathf.Lerp(campos.y, pos.y, smooth);
+        campos.y = Mathf.Lerp(campos.y, player.position.y, smooth);
         transform.position = campos;
     }
 }
