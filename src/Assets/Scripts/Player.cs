@@ -28,8 +28,8 @@ public class Player : MonoBehaviour
         {
             if (Input.GetMouseButton(0) && isGrounded)
             {
-                float half = Camera.main.ScreenToWorldPoint(Input.mousePosition).x;
-                if (half < 0)
+                float mouseX = Camera.main.ScreenToWorldPoint(Input.mousePosition).x;
+                if (mouseX < 0)
                 {
                     rb.velocity = new Vector2(-moveSpeed,jumpSpeed);
                 }
